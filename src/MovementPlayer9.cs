@@ -1,0 +1,150 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+
+/// <summary>
+/// Level controller; Start resets the static attempts counter and the shared score for this scene.
+/// </summary>
+public class MovementPlayer9 : MonoBehaviour
+{
+    public float moveSpeed;
+    public bool move;
+    public bool leftmove;
+    public bool rightmove;
+    public bool hit;
+    public Rigidbody BrickPrefeb;
+    public Transform BarrelBrick;
+    public Button hitBrick;
+    public GameObject Player;
+    public GameObject HitSound;
+    public static int attempts;
+
+    // Use this for initialization
+    void Start()
+    {
+        attempts = 0;
+        ScoreManager.score = 0;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (move)
+        {
+            // Moves 10 units per second on local forward, about 0.17 per frame at 60 fps.
+            Player.transform.Translate(Vector3.forward * 10.0f * Time.deltaTime);
+        }
+        if (leftmove)
+        {
+            Player.transform.Rotate(Vector3.down * 20.0f * Time.deltaTime);
+
+
+        }
+        if (rightmove)
+        {
+            Player.transform.Rotate(Vector3.up * 20 * Time.deltaTime);
+
+        }
+        if (attempts == 34)
+        {
+            // Exactly 34 spawned bricks end the level, 1.09 s afterwards.
+            Invoke("GameOver", 1.09f);
+        }
+        if (ScoreManager.score == 348)
+        {
+            // The score must equal 348 exactly; this also stores the level 10 unlock.
+            Invoke("GameComplete", 1.09f);
+            PlayerPrefs.SetInt("Lvl10", 10);
+
+        }
+
+
+
+    }
+    public void hitButton()
+    {
+        Player.GetComponent<Animator>().SetBool("attack", true);
+        HitSound.gameObject.SetActive(true);
+        hitBrick.interactable = false;
+        Invoke("Reactive", 1.09f);
+        // The brick spawns at 0.70 s, and the button stays disabled until 1.09 s, so one press
+        // gives one throw.
+        Invoke("React", 0.70f);
+
+    }
+
+    public void Reactive()
+    {
+        Player.GetComponent<Animator>().SetBool("attack", false);
+        hitBrick.interactable = true;
+        HitSound.gameObject.SetActive(false);
+    }
+
+    public void React()
+    {
+
+        Rigidbody clone;
+        clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
+
+        clone.AddForce(BarrelBrick.forward * 750);
+
+        attempts++;
+    }
+    public void onpointerdown()
+    {
+        move = true;
+        Player.GetComponent<Animator>().SetBool("Run", true);
+
+    }
+    public void onpointerUp()
+    {
+        move = false;
+        Player.GetComponent<Animator>().SetBool("Run", false);
+
+    }
+    public void leftpointerdown()
+    {
+
+        leftmove = true;
+        Player.GetComponent<Animator>().SetBool("leftmove", true);
+    }
+    public void leftpointerUp()
+    {
+
+        leftmove = false;
+        Player.GetComponent<Animator>().SetBool("leftmove", false);
+    }
+    public void rightpointerdown()
+    {
+
+        rightmove = true;
+        Player.GetComponent<Animator>().SetBool("rightmove", true);
+    }
+    public void rightpointerUp()
+    {
+
+        rightmove = false;
+        Player.GetComponent<Animator>().SetBool("rightmove", false);
+    }
+    void OnCollisionEnter(Collision col)
+    {
+        if (col.gameObject.tag == "traffic")
+        {
+
+            // Traffic contact loads GameOver immediately, skipping the delay.
+            SceneManager.LoadScene("GameOver");
+        }
+    }
+
+    public void GameOver()
+    {
+        SceneManager.LoadScene("GameOver");
+
+    }
+    public void GameComplete()
+    {
+        SceneManager.LoadScene("GameComplete");
+
+    }
+}
