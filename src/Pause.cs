@@ -41,6 +41,7 @@ public class Pause : MonoBehaviour
     }
     public void Home()
     {
+        Time.timeScale = 1.0f;
         SceneManager.LoadScene("MainMenu");
     }
     IEnumerator ShowAdd()
