@@ -54,6 +54,7 @@ public class MovementPlayer15 : MonoBehaviour
         }
         if (ScoreManager.score == 564)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl16", 16);
 

@@ -54,6 +54,7 @@ public class MovementPlayer16 : MonoBehaviour
         }
         if (ScoreManager.score == 600)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl17", 17);
 

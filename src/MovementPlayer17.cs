@@ -54,6 +54,7 @@ public class MovementPlayer17 : MonoBehaviour
         }
         if (ScoreManager.score == 636)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl18", 18);
 

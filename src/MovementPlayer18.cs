@@ -54,6 +54,7 @@ public class MovementPlayer18 : MonoBehaviour
         }
         if (ScoreManager.score == 672)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl19", 19);
 

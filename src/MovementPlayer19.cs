@@ -54,6 +54,7 @@ public class MovementPlayer19 : MonoBehaviour
         }
         if (ScoreManager.score == 708)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl20", 20);
 

@@ -54,6 +54,7 @@ public class MovementPlayer2 : MonoBehaviour
         }
         if (ScoreManager.score == 96)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl3", 3);
 

@@ -55,6 +55,7 @@ public class MovementPlayer20 : MonoBehaviour
         }
         if (ScoreManager.score == 744)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
 
         }

@@ -54,6 +54,7 @@ public class MovementPlayer3 : MonoBehaviour
         }
         if (ScoreManager.score == 132)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl4", 4);
 

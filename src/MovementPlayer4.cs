@@ -54,6 +54,7 @@ public class MovementPlayer4 : MonoBehaviour
         }
         if (ScoreManager.score == 168)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl5", 5);
 

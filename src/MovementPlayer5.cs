@@ -56,6 +56,7 @@ public class MovementPlayer5 : MonoBehaviour
         {
             // Only an exact score of 204 completes the level; the unlock key is rewritten each
             // frame while the score stays there.
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl6", 6);
 

@@ -55,6 +55,7 @@ public class MovementPlayer6 : MonoBehaviour
         // The score has to land on exactly 240; this also stores the level 7 unlock.
         if (ScoreManager.score == 240)
         {
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl7", 7);
 

@@ -55,6 +55,7 @@ public class MovementPlayer7 : MonoBehaviour
         if (ScoreManager.score == 276)
         {
             // Completion needs a score of exactly 276; the level 8 unlock is saved while it holds.
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl8", 8);
 

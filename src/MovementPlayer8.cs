@@ -55,6 +55,7 @@ public class MovementPlayer8 : MonoBehaviour
         {
             // Only a score of exactly 312 completes the level; the level 9 unlock is written each
             // frame it holds.
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl9", 9);
 

@@ -54,6 +54,7 @@ public class MovementPlayer9 : MonoBehaviour
         if (ScoreManager.score == 348)
         {
             // The score must equal 348 exactly; this also stores the level 10 unlock.
+            CancelInvoke("GameOver");
             Invoke("GameComplete", 1.09f);
             PlayerPrefs.SetInt("Lvl10", 10);
 

@@ -88,6 +88,18 @@ public class GameTests
     }
 
     [Fact]
+    public void ALastThrowThatReachesTheExactScoreInTimeCompletesTheLevel()
+    {
+        Play("load Level2");
+        for (int throws = 0; throws < 13; throws++)
+        {
+            Play("hitButton", "wait 1.2");
+        }
+        Play("score 96", "wait 1.2");
+        Assert.Equal("GameComplete", Scene);
+    }
+
+    [Fact]
     public void AnExactScoreCompletesTheLevelAndUnlocksTheNext()
     {
         Play("load Level2", "score 96", "wait 1");

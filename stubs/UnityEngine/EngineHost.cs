@@ -74,6 +74,8 @@ namespace UnityEngine
 
         internal static void Schedule(MonoBehaviour target, string method, float delay) => invokes.Add((time + delay, target, method));
 
+        internal static void Cancel(MonoBehaviour target, string method) => invokes.RemoveAll(invoke => invoke.target == target && invoke.method == method);
+
         internal static void RequestLoad(string name)
         {
             int index = Array.FindIndex(buildList, scene => scene.name == name);

@@ -82,5 +82,8 @@ namespace UnityEngine
     {
         /// <summary>Calls the named method after that much scaled time.</summary>
         public void Invoke(string methodName, float time) => EngineHost.Schedule(this, methodName, time);
+
+        /// <summary>Drops this behaviour's pending calls of the named method.</summary>
+        public void CancelInvoke(string methodName) => EngineHost.Cancel(this, methodName);
     }
 }
