@@ -25,6 +25,15 @@ public class GameTests
         }
     }
 
+    static void ThrowAllOfLevel2sBricks()
+    {
+        Play("load Level2");
+        for (int throws = 0; throws < 13; throws++)
+        {
+            Play("hitButton", "wait 1.2");
+        }
+    }
+
     [Fact]
     public void SplashShowsTheBannerAndLoadsTheMenuAfterThreeAndAHalfSeconds()
     {
@@ -76,11 +85,7 @@ public class GameTests
     [Fact]
     public void TheLastThrowLoadsGameOver109SecondsLater()
     {
-        Play("load Level2");
-        for (int throws = 0; throws < 13; throws++)
-        {
-            Play("hitButton", "wait 1.2");
-        }
+        ThrowAllOfLevel2sBricks();
         Play("wait 0.5");
         Assert.Equal("Level2", Scene);
         Play("wait 0.15");
@@ -90,11 +95,7 @@ public class GameTests
     [Fact]
     public void ALastThrowThatReachesTheExactScoreInTimeCompletesTheLevel()
     {
-        Play("load Level2");
-        for (int throws = 0; throws < 13; throws++)
-        {
-            Play("hitButton", "wait 1.2");
-        }
+        ThrowAllOfLevel2sBricks();
         Play("score 96", "wait 1.2");
         Assert.Equal("GameComplete", Scene);
     }
