@@ -84,8 +84,8 @@ public class MovementPlayer19 : MonoBehaviour
     public void React()
     {
 
-        Rigidbody clone7 = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
-        clone7.AddForce(BarrelBrick.forward * 750);
+        Rigidbody clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
+        clone.AddForce(BarrelBrick.forward * 750);
         attempts++;
     }
 
