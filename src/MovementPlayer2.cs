@@ -84,7 +84,7 @@ public class MovementPlayer2 : MonoBehaviour
     public void React()
     {
 
-        Rigidbody clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
+        Rigidbody clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation);
         clone.AddForce(BarrelBrick.forward * 750);
         attempts++;
     }

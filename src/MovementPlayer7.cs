@@ -87,7 +87,7 @@ public class MovementPlayer7 : MonoBehaviour
     {
 
         Rigidbody clone;
-        clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
+        clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation);
 
         clone.AddForce(BarrelBrick.forward * 750);
 

@@ -86,7 +86,7 @@ public class MovementPlayer9 : MonoBehaviour
     {
 
         Rigidbody clone;
-        clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation) as Rigidbody;
+        clone = Instantiate(BrickPrefeb, BarrelBrick.position, BarrelBrick.rotation);
 
         clone.AddForce(BarrelBrick.forward * 750);
 

@@ -14,9 +14,9 @@ namespace UnityEngine
         /// Clones the component's GameObject with its components into the active scene and returns
         /// the clone's matching component.
         /// </summary>
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var component = (Component)original;
+            var component = (Component)(Object)original;
             var source = component.gameObject;
             var clone = new GameObject(source.name + "(Clone)") { tag = source.tag };
             clone.SetActive(source.activeSelf);
@@ -27,7 +27,7 @@ namespace UnityEngine
             {
                 clone.components.Add(part.CloneFor(clone));
             }
-            return clone.components[source.components.IndexOf(component)];
+            return (T)(Object)clone.components[source.components.IndexOf(component)];
         }
     }
 
