@@ -1,7 +1,7 @@
 namespace GoogleMobileAds.Api
 {
     /// <summary>
-    /// ユーザーの性別識別子です。
+    /// The user's gender identifier.
     /// </summary>
     public enum Gender
     {
